@@ -1,0 +1,19 @@
+using System.Web;
+
+namespace TopOfTable.Models
+{
+    public interface iDatabase
+    {
+        void SignUp(Person p);
+        /// <summary>
+        /// Returns whether the supplied credentials matched.
+        /// </summary>
+        bool SignIn(Person p);
+        void Update(Person p);
+        SystemObject getHomeData();
+        SystemObject getLoginData();
+        SystemObject getNewData();
+        SystemObject getPersonalData();
+        SystemObject getTablesData();
+    }
+}
