@@ -51,7 +51,7 @@ namespace TopOfTable.Controllers
         {
             string username = this.Request["UserName"];
 
-            return Json(true, JsonRequestBehavior.AllowGet);
+            return Json(!idb.UserNameExists(username), JsonRequestBehavior.AllowGet);
 
 
         }

@@ -10,6 +10,7 @@ namespace TopOfTable.Models
         /// </summary>
         bool SignIn(Person p);
         void Update(Person p);
+        bool UserNameExists(string userName);
         SystemObject getHomeData();
         SystemObject getLoginData();
         SystemObject getNewData();
