@@ -29,13 +29,13 @@ namespace TopOfTable.Controllers
         }
         public ActionResult signIn(Person p)
         {
-            idb.SignIn(p);
             
 
-            return View();
+            return View(idb.SignIn(p));
         }
 
 
+        [ValidateAntiForgeryToken]
         public ActionResult update(Person p)
         {
             idb.Update(p);

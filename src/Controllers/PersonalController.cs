@@ -22,6 +22,7 @@ namespace TopOfTable.Controllers
 
         }
 
+        [ValidateAntiForgeryToken]
         public ActionResult Update(Person p)
         {
             idb.Update(p);

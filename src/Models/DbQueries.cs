@@ -27,6 +27,7 @@ namespace TopOfTable.Models
 
         public void Update(Person p)
         {
+            p.Id = (int)(HttpContext.Current.Session["Id"] ?? 0);
             Query<Person>("UPDATE People SET UserName = @UserName, Password = @Password WHERE Id = @Id", p);
         }
 
